@@ -14,13 +14,13 @@ namespace me_taskbroker
 
         public static string SmartNormalize(this string s, NormalizationForm normalizationForm)
         {
-            if (s.ToString(System.Globalization.CultureInfo.InvariantCulture).IsNormalized(normalizationForm))
+            if (s.IsNormalized(normalizationForm))
             {
                 return s;
             }
             try
             {
-                return s.ToString(System.Globalization.CultureInfo.InvariantCulture).Normalize(normalizationForm);
+                return s.Normalize(normalizationForm);
             }
             catch
             {
